@@ -16,6 +16,7 @@ public class AdsController : MonoBehaviour
     void Start()
     {
         _AdsController = this;
+        ConsoliAds.Instance.onRewardedVideoCompleted += () => videoResult = "Shown";
     }
 
     
