@@ -280,9 +280,9 @@ public class JobTests
         foreach (int number in new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8 })
         {
             sounds.audioClipSound(number, 0f);
-            printed += Play("wait 0.02");
+            printed += number + "=" + Play("wait 0.02").Replace("sound: ", "").Trim() + " ";
         }
-        Assert.Equal("click heartbeat cotton injection press medicine toys", printed.Replace("sound: ", "").Replace(Environment.NewLine, " ").Trim());
+        Assert.Equal("0=click 1=heartbeat 2=cotton 3= 4=injection 5=press 6=medicine 7=toys 8= ", printed);
         PlayerPrefs.SetInt("Sound", 1);
         sounds.audioClipSound(0, 0f);
         Assert.Equal("", Play("wait 0.1"));
