@@ -500,9 +500,9 @@ namespace UnityEngine
                 {
                     LoadScene();
                 }
-                foreach (MonoBehaviour behaviour in Live())
+                foreach (MonoBehaviour behaviour in Running())
                 {
-                    if (!behaviour.started && behaviour.enabled && behaviour.gameObject.activeInHierarchy)
+                    if (!behaviour.started)
                     {
                         behaviour.started = true;
                         behaviour.Message("Start");
@@ -526,9 +526,9 @@ namespace UnityEngine
                     routines.Remove(call);
                     Resume(call);
                 }
-                foreach (MonoBehaviour behaviour in Live())
+                foreach (MonoBehaviour behaviour in Running())
                 {
-                    if (behaviour.started && behaviour.enabled && behaviour.gameObject.activeInHierarchy)
+                    if (behaviour.started)
                     {
                         behaviour.Message("Update");
                     }
@@ -536,9 +536,11 @@ namespace UnityEngine
             }
         }
 
-        private static IEnumerable<MonoBehaviour> Live()
+        // The enabled scripts on active objects, each checked again when its turn comes.
+        private static IEnumerable<MonoBehaviour> Running()
         {
-            return objects.SelectMany(gameObject => gameObject.components).OfType<MonoBehaviour>().ToList().Where(behaviour => !behaviour.destroyed);
+            return objects.SelectMany(gameObject => gameObject.components).OfType<MonoBehaviour>().ToList()
+                .Where(behaviour => !behaviour.destroyed && behaviour.enabled && behaviour.gameObject.activeInHierarchy);
         }
 
         // Runs a coroutine up to its next yield; it dies with its object.
