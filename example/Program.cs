@@ -33,6 +33,7 @@ public static class Program
             return;
         }
         GameObject target = words.Length < 2 ? null : words[0] == "show" ? GameObject.Find(words[1]) ?? Engine.FindAny(words[1]) : GameObject.Find(words[1]);
+        GameObject dropOn = words.Length == 3 ? GameObject.Find(words[2]) : null;
         if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
         {
             Engine.Run(seconds);
@@ -41,10 +42,10 @@ public static class Program
         {
             Tap(target);
         }
-        else if (words[0] == "drag" && target?.GetComponent<Collider2D>() != null && words.Length == 3 && GameObject.Find(words[2]) != null)
+        else if (words[0] == "drag" && dropOn != null && target?.GetComponent<Collider2D>() is Collider2D tool)
         {
             // What the physics would do when the dragged tool lands on the target.
-            GameObject.Find(words[2]).SendMessage("OnTriggerEnter2D", target.GetComponent<Collider2D>());
+            dropOn.SendMessage("OnTriggerEnter2D", tool);
         }
         else if (words[0] == "show" && target != null)
         {
