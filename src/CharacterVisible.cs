@@ -38,10 +38,10 @@ public class CharacterVisible : MonoBehaviour
         if (weight == BabyWeight[StaticVariables.CharacterSelect - 1])
 	    {
             CancelInvoke("WeightShow");
-            GameObject logo = GameObject.Find("NextWeightScreen");
-            logo.GetComponent<Image>().enabled = true;
-            logo.GetComponent<TweenPosition>().enabled = true;
-            logo.GetComponent<TweenRotation>().enabled = true;
+            GameObject nextScreen = GameObject.Find("NextWeightScreen");
+            nextScreen.GetComponent<Image>().enabled = true;
+            nextScreen.GetComponent<TweenPosition>().enabled = true;
+            nextScreen.GetComponent<TweenRotation>().enabled = true;
 	    }
 	    
     }
