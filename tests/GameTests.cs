@@ -8,11 +8,11 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test plays the game through the host from the splash, with the commands a player types.
-public class JobTests
+public class GameTests
 {
     private readonly StringWriter output = new StringWriter();
 
-    public JobTests()
+    public GameTests()
     {
         Engine.Reset();
         Console.SetOut(output);
@@ -55,14 +55,14 @@ public class JobTests
     }
 
     [Fact]
-    public void Job1_SplashOpensMainMenuAfter3_5Seconds()
+    public void SplashOpensMainMenuAfter3_5Seconds()
     {
         Assert.DoesNotContain("scene: MainMenu", Play("wait 3.4"));
         Assert.Contains("scene: MainMenu", Play("wait 0.1"));
     }
 
     [Fact]
-    public void Job2_MainMenuPlaysMusicShowsItsAdAndBlinks()
+    public void MainMenuPlaysMusicShowsItsAdAndBlinks()
     {
         string printed = Play("wait 4");
         Assert.Contains("BackgroundMusic plays", printed);
@@ -81,7 +81,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job3_PlaySlidesTheMenuAwayThenLoadsThePatientChoice()
+    public void PlaySlidesTheMenuAwayThenLoadsThePatientChoice()
     {
         Play("wait 5", "tap PlayButton", "wait 0.6");
         Assert.Equal(550, Engine.FindAny("logo").transform.localPosition.y);
@@ -100,7 +100,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job4_MusicAndSoundSwitchesAreKeptAndObeyed()
+    public void MusicAndSoundSwitchesAreKeptAndObeyed()
     {
         Play("wait 5");
         Assert.Contains("BackgroundMusic paused", Play("tap MusicButton"));
@@ -117,7 +117,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job5_MoreAppsRateAndPrivacyOpenTheirAddresses()
+    public void MoreAppsRateAndPrivacyOpenTheirAddresses()
     {
         string printed = Play("wait 5", "tap MoreAppsButton", "tap RateAppButton", "tap PrivacyButton");
         Assert.Contains("url: " + MyConstants.MORE_APPS_URL, printed);
@@ -126,7 +126,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job6_PatientChoiceGoesBackOrOpensTheWeightMachine()
+    public void PatientChoiceGoesBackOrOpensTheWeightMachine()
     {
         ToPatientChoice();
         Assert.Contains("scene: MainMenu", Play("tap BackButton", "wait 0.1"));
@@ -139,7 +139,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job7_Patient2UnlocksAfterTheRewardedVideoForGood()
+    public void Patient2UnlocksAfterTheRewardedVideoForGood()
     {
         ToPatientChoice();
         Assert.Contains("does not respond", Play("wait 1", "tap Char2Button"));
@@ -163,7 +163,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job8_WeightMachineCountsToTheWeightAndOpensTheCheckUp()
+    public void WeightMachineCountsToTheWeightAndOpensTheCheckUp()
     {
         ToWeightMachine(1);
         Play("wait 1.5");
@@ -186,7 +186,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job9_BabySmilesEvery3SecondsButNotWhileTheTemperatureIsTaken()
+    public void BabySmilesEvery3SecondsButNotWhileTheTemperatureIsTaken()
     {
         ToCheckUp();
         Play("wait 3.1");
@@ -202,7 +202,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job10_ThermometerReadsThenTheNextToolComes()
+    public void ThermometerReadsThenTheNextToolComes()
     {
         ToCheckUp();
         Play("drag TemperatureTool TemperatureTarget");
@@ -226,7 +226,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job11_SettingsMenuOpensSwitchesMusicRatesAndGoesHome()
+    public void SettingsMenuOpensSwitchesMusicRatesAndGoesHome()
     {
         ToWeightMachine(1);
         Play("tap SettingButton", "wait 1.1");
@@ -240,7 +240,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job12_AdPlacementsReachTheMediationWithTheirNumbers()
+    public void AdPlacementsReachTheMediationWithTheirNumbers()
     {
         AdsController._AdsController.ON_PAUSE();
         AdsController._AdsController.ON_SUCCESS();
@@ -251,7 +251,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job13_MyUtilsKeepsAndReadsBackSettings()
+    public void MyUtilsKeepsAndReadsBackSettings()
     {
         MyUtils.SetInt("Level", 3);
         MyUtils.SetString("Name", "Ann");
